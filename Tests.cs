@@ -34,8 +34,11 @@ public class FPSManagerTests {
 	[Fact]
 	public void LeavesDisabledCameraAlone () {
 		var camera = new Camera { enabled = false };
-		Play(camera, 64);
+		var manager = Play(camera, 64);
 		Assert.Equal(1000f, camera.farClipPlane);
+		camera.enabled = true;
+		Call(manager, "Update");
+		Assert.Equal(0, manager.m_CurrentFps);
 	}
 
 	[Fact]

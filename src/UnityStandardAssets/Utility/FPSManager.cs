@@ -28,7 +28,9 @@ namespace UnityStandardAssets.Utility {
 		// Update is called once per frame
 		void Update () {
 
-			if (!_targetCam.enabled) { // Do NOTHING
+			if (!_targetCam.enabled) {
+				m_FpsAccumulator = 0;
+				Start ();
 				return;
 			}
 			
