@@ -1,5 +1,4 @@
 #:project src
-// Plays the engine's part, ten seconds at each frame rate given.
 using System.Reflection;
 using UnityEngine;
 using UnityStandardAssets.Utility;
