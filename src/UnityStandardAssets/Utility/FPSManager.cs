@@ -14,11 +14,11 @@ namespace UnityStandardAssets.Utility {
 		public Camera _targetCam;
 		float targetFarclip;
 		/// <summary>
-		/// Far clip is mVar * fps + cVar, so 20 fps gives about 150 and 35 fps about 400, the clamp
+		/// Far clip is farclipSlope * fps + farclipOffset, so 20 fps gives about 150 and 35 fps about 400, the clamp
 		/// limits.
 		/// </summary>
-		float mVar = 16.667f;
-		float cVar = -183.32f;
+		float farclipSlope = 16.667f;
+		float farclipOffset = -183.32f;
 
 		// Use this for initialization
 		void Start () {
@@ -45,7 +45,7 @@ namespace UnityStandardAssets.Utility {
 				m_FpsNextPeriod += fpsMeasurePeriod;
 
 				// Camera Var
-				targetFarclip = Mathf.Clamp( mVar * m_CurrentFps + cVar, 150, 400);
+				targetFarclip = Mathf.Clamp( farclipSlope * m_CurrentFps + farclipOffset, 150, 400);
 				
 			}
 
